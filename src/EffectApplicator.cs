@@ -101,7 +101,7 @@ namespace ArcheryTimerSystem
                     // Any buzzer count other than Once plays twice. The sound calls are not
                     // awaited, so the loop goes on while the buzzer is still sounding.
                     case TimerEffectKind.PlayBuzzer:
-                        if (effect.Buzzer == BuzzerCount.Once) _sound.PlayOnceAsync();
+                        if (effect.Buzzer == BuzzerKind.Once) _sound.PlayOnceAsync();
                         else _sound.PlayTwiceAsync();
                         break;
 

@@ -17,8 +17,9 @@ namespace ArcheryTimerSystem.Services
     /// </summary>
     public class UpdateCheckService
     {
-        /// <summary>Manifes kemas kini (JSON).</summary>
-        public const string ManifestUrl = "https://apps.timer-updates.example/timer.json";
+        /// <summary>Manifes kemas kini (JSON); appSettings UpdateManifestUrl boleh menukar alamatnya.</summary>
+        public static readonly string ManifestUrl =
+            System.Configuration.ConfigurationManager.AppSettings["UpdateManifestUrl"] ?? "https://apps.timer-updates.example/timer.json";
 
         /// <summary>Pendakap elak pada Version.TryParse yang terima '3' (major sahaja) partial semver.</summary>
         private static readonly Regex VersionPattern =
