@@ -69,10 +69,14 @@ namespace ArcheryTimerSystem.License
             }
         }
 
-        private static string ReadSetting(string key)
+        /// <summary>
+        /// Opens the program's configuration file afresh on every call (RefreshSection does not
+        /// reread the file under Mono), so a value saved a moment ago is what is returned.
+        /// </summary>
+        internal static string ReadSetting(string key)
         {
-            ConfigurationManager.RefreshSection("appSettings");
-            return ConfigurationManager.AppSettings[key];
+            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            return ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None).AppSettings.Settings[key]?.Value;
         }
     }
 }

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Drawing;
 using System.Windows.Forms;
 using ArcheryTimerSystem.Utils;
@@ -30,8 +29,7 @@ namespace ArcheryTimerSystem.License
         /// </summary>
         private static string GetPasswordHash()
         {
-            ConfigurationManager.RefreshSection("appSettings");
-            string hash = ConfigurationManager.AppSettings["LicenseManagerPassword"];
+            string hash = LicenseService.ReadSetting("LicenseManagerPassword");
             return string.IsNullOrWhiteSpace(hash) ? PasswordHelper.GetDefaultPasswordHash() : hash;
         }
 
