@@ -47,6 +47,8 @@ namespace ArcheryTimerSystem
 
         private void MainForm_Load(object sender, EventArgs e)
         {
+            // The panel is scaled on load; its scaled size is the area to scroll over.
+            panelHost.AutoScrollMinSize = timerControlPanel.Size;
             UpdateLicenseGating();
         }
 
