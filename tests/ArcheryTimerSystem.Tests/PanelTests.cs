@@ -11,13 +11,7 @@ namespace ArcheryTimerSystem.Tests
     {
         private string Value(string name) => Find<Label>(Panel, name).Text;
 
-        private void PressKey(Keys key)
-        {
-            var msg = new Message();
-            typeof(TimerControlPanel)
-                .GetMethod("ProcessCmdKey", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(Panel, new object[] { msg, key });
-        }
+        private void PressKey(Keys key) => Call(Panel, "ProcessCmdKey", new Message(), key);
 
         [Fact]
         public void Next_and_prev_move_the_turn_and_even_ends_swap_the_two_groups()
