@@ -11,6 +11,12 @@ namespace ArcheryTimerSystem.Utils
     {
         public const string DEFAULT_PASSWORD = "<DEFAULT_PASSWORD>";
 
+        /// <summary>PBKDF2 (HMAC-SHA256) rounds for a new hash.</summary>
+        private const int Iterations = 100000;
+
+        /// <summary>
+        /// A salted PBKDF2 hash, written as "rounds:salt:hash" with salt and hash in Base64.
+        /// </summary>
         public static string HashPassword(string password)
         {
             if (string.IsNullOrWhiteSpace(password))
@@ -18,18 +24,35 @@ namespace ArcheryTimerSystem.Utils
 
             try
             {
-                using (SHA256 sha256 = SHA256.Create())
-                {
-                    byte[] bytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(password));
-                    return BitConverter.ToString(bytes)
-                        .Replace("-", "")
-                        .ToLowerInvariant();
-                }
+                byte[] salt = new byte[16];
+                using (var rng = RandomNumberGenerator.Create())
+                    rng.GetBytes(salt);
+                return $"{Iterations}:{Convert.ToBase64String(salt)}:{Derive(password, salt, Iterations)}";
             }
             catch (Exception ex)
             {
                 Logger.Error("PasswordHelper: Error hashing password", ex);
                 throw;
+            }
+        }
+
+        private static string Derive(string password, byte[] salt, int iterations)
+        {
+            using (var pbkdf2 = new Rfc2898DeriveBytes(password, salt, iterations, HashAlgorithmName.SHA256))
+                return Convert.ToBase64String(pbkdf2.GetBytes(32));
+        }
+
+        /// <summary>
+        /// The unsalted SHA-256 hex form that hashes saved before salting still have.
+        /// </summary>
+        private static string LegacyHash(string password)
+        {
+            using (SHA256 sha256 = SHA256.Create())
+            {
+                byte[] bytes = sha256.ComputeHash(Encoding.UTF8.GetBytes(password));
+                return BitConverter.ToString(bytes)
+                    .Replace("-", "")
+                    .ToLowerInvariant();
             }
         }
 
@@ -49,8 +72,12 @@ namespace ArcheryTimerSystem.Utils
 
             try
             {
-                string candidateHash = HashPassword(plainPassword);
-                return candidateHash.Equals(hash, StringComparison.OrdinalIgnoreCase);
+                string[] parts = hash.Split(':');
+                if (parts.Length != 3)
+                    return LegacyHash(plainPassword).Equals(hash, StringComparison.OrdinalIgnoreCase);
+
+                string candidateHash = Derive(plainPassword, Convert.FromBase64String(parts[1]), int.Parse(parts[0]));
+                return candidateHash.Equals(parts[2], StringComparison.Ordinal);
             }
             catch (Exception ex)
             {

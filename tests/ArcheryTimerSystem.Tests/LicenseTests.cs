@@ -44,7 +44,12 @@ namespace ArcheryTimerSystem.Tests
                 Assert.Equal(DialogResult.OK, prompt.DialogResult);
             }
 
-            SetAppSetting("LicenseManagerPassword", PasswordHelper.HashPassword("rahsia baru"));
+            // Salted: the same password gives another hash each time. An unsalted SHA-256 hash
+            // saved earlier still verifies.
+            string hash = PasswordHelper.HashPassword("rahsia baru");
+            Assert.NotEqual(hash, PasswordHelper.HashPassword("rahsia baru"));
+            Assert.True(PasswordHelper.VerifyPassword("abc", "ba7816bf8f01cfea414140de5dae2223b00361a396177a9cb410ff61f20015ad"));
+            SetAppSetting("LicenseManagerPassword", hash);
             using (var prompt = new PasswordPromptForm())
             {
                 prompt.Show();
