@@ -388,6 +388,10 @@ namespace ArcheryTimerSystem
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
+            // While a text, list or number box is being edited, the arrows and Enter stay with it.
+            if (ActiveControl is TextBoxBase || ActiveControl is ComboBox || ActiveControl is UpDownBase)
+                return base.ProcessCmdKey(ref msg, keyData);
+
             if (keyData == Keys.Up)
             {
                 buttonUP_Click(this, EventArgs.Empty);

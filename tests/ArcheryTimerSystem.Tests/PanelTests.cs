@@ -28,6 +28,11 @@ namespace ArcheryTimerSystem.Tests
             Click(Panel, "buttonPrev");
             Assert.Equal("1", Value("labelEndValue"));
             Assert.Equal("2", Value("labelTurnValue"));
+
+            // In the title box the arrows move the caret, not the sequence.
+            Panel.ActiveControl = Find<TextBox>(Panel, "textBoxPrimaryText");
+            PressKey(Keys.Right);
+            Assert.Equal("2", Value("labelTurnValue"));
         }
 
         [Fact]
@@ -43,6 +48,11 @@ namespace ArcheryTimerSystem.Tests
             PressKey(Keys.Left);
             PressKey(Keys.Left);
             Assert.Equal("1", Value("labelEndValue"));
+            Assert.Equal("2", Value("labelTurnValue"));
+
+            // In the title box the arrows move the caret, not the sequence.
+            Panel.ActiveControl = Find<TextBox>(Panel, "textBoxPrimaryText");
+            PressKey(Keys.Right);
             Assert.Equal("2", Value("labelTurnValue"));
         }
 
