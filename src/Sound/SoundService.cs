@@ -31,6 +31,12 @@ namespace ArcheryTimerSystem.Sound
         // Cache bait WAV dalam RAM.
         private byte[] _clipBytes;
 
+        /// <summary>
+        /// Pins the clip that an SND_ASYNC play is reading, so the GC cannot move it under winmm;
+        /// freed once a later play has replaced that sound, or at Dispose.
+        /// </summary>
+        private GCHandle _asyncClipPin;
+
         // Headless warm-up flag — sekali sahaja bagi semua instance.
         private static readonly object _warmUpLock = new object();
         /// <summary>
@@ -184,9 +190,12 @@ namespace ArcheryTimerSystem.Sound
             if (_clipBytes == null) return;
             try
             {
-                // SND_ASYNC returns at once; winmm still reads _clipBytes while playing, and a
-                // later PlaySound call replaces the current sound.
+                // SND_ASYNC returns at once; winmm still reads _clipBytes while playing, so it stays
+                // pinned. This call replaces the sound that the previous pin held.
+                GCHandle previousPin = _asyncClipPin;
+                _asyncClipPin = GCHandle.Alloc(_clipBytes, GCHandleType.Pinned);
                 PlaySound(_clipBytes, IntPtr.Zero, SND_MEMORY | SND_NODEFAULT | SND_ASYNC);
+                if (previousPin.IsAllocated) previousPin.Free();
             }
             catch (Exception ex)
             {
@@ -215,6 +224,7 @@ namespace ArcheryTimerSystem.Sound
         {
             // PlaySound(null) = explicitly stop any sound currently being played by winmm.
             PlaySound(null, IntPtr.Zero, SND_PURGE);
+            if (_asyncClipPin.IsAllocated) _asyncClipPin.Free();
             _clipBytes = null;
         }
     }
