@@ -105,12 +105,14 @@ namespace ArcheryTimerSystem.FormControl
                 txtFilePath.Text = Path.GetFileName(_currentFilePath);
                 _isPaused = false;
 
+                // The previous image is disposed before a new file is chosen because Image.FromFile
+                // keeps the file handle open until disposal.
+                _previewImage?.Dispose();
+                _previewImage = null;
+
                 string ext = Path.GetExtension(_currentFilePath).ToLowerInvariant();
                 if (Array.IndexOf(ImageExtensions, ext) >= 0)
                 {
-                    // The previous image is disposed before being replaced because Image.FromFile
-                    // keeps the file handle open until disposal.
-                    _previewImage?.Dispose();
                     try { _previewImage = Image.FromFile(_currentFilePath); } catch { _previewImage = null; }
                     previewPanel.DisplayImage(_previewImage);
                 }
@@ -179,8 +181,8 @@ namespace ArcheryTimerSystem.FormControl
                         previewPanel.Width, previewPanel.Height),
                     buf, 255, IntPtr.Zero);
 
-                // The preview always repeats; the Loop checkbox is not consulted here.
-                mciSendString("play preview repeat", buf, 255, IntPtr.Zero);
+                // The Loop checkbox decides whether the preview repeats.
+                mciSendString(chkLoop.Checked ? "play preview repeat" : "play preview", buf, 255, IntPtr.Zero);
                 _isPreviewPlaying = true;
             }
         }
@@ -238,7 +240,8 @@ namespace ArcheryTimerSystem.FormControl
         {
             // Pause is sent even when nothing is showing; MediaStateChanged is not raised here.
             _userControl?.PauseMedia();
-            _isPaused = true;
+            // Only media showing on the LED counts as paused; with nothing shown, Play shows it.
+            _isPaused = _userControl?.IsMediaVisible ?? false;
             lblStatus.Text = "Paused.";
         }
 
