@@ -198,8 +198,7 @@ namespace ArcheryTimerSystem
 
         private void SaveCurrentSettings()
         {
-            // The mode flags are read from the live form, so without an LED form they are saved as
-            // false.
+            // The mode flags are read from the live form, or kept as saved without an LED form.
             SettingsManager.SaveSettings(new LED1Settings
             {
                 MasaFontSize = _masaFontSize,
@@ -246,8 +245,8 @@ namespace ArcheryTimerSystem
 
         public bool GetLED2Enabled()
         {
-            // False whenever the external display is not the LED form.
-            return _external is LedDisplayForm led2Form && led2Form.IsLED2Enabled;
+            // Without the LED form the saved flag stands, so a save does not turn it off.
+            return _external is LedDisplayForm led2Form ? led2Form.IsLED2Enabled : LED2SettingsManager.LoadSettings().IsLED2Enabled;
         }
 
         public void ToggleSimpleMode()
@@ -268,7 +267,7 @@ namespace ArcheryTimerSystem
 
         public bool GetSimpleModeEnabled()
         {
-            return _external is LedDisplayForm simpleModeForm && simpleModeForm.IsSimpleModeEnabled;
+            return _external is LedDisplayForm simpleModeForm ? simpleModeForm.IsSimpleModeEnabled : SettingsManager.LoadSettings().IsSimpleModeEnabled;
         }
 
         public void ToggleRotateMode()
@@ -288,7 +287,7 @@ namespace ArcheryTimerSystem
 
         public bool GetRotateModeEnabled()
         {
-            return _external is LedDisplayForm rotateModeForm && rotateModeForm.IsRotateModeEnabled;
+            return _external is LedDisplayForm rotateModeForm ? rotateModeForm.IsRotateModeEnabled : SettingsManager.LoadSettings().IsRotateModeEnabled;
         }
     }
 }
