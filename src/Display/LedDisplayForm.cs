@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -438,10 +439,8 @@ namespace ArcheryTimerSystem.Display
                 if (led == LedPanel.LED1) ApplyManualMainTimeFontSize(); else ApplyManualMainTimeFontSize2();
 
                 // A single Font instance is shared by all three group labels of this panel.
-                Font abcFont = new Font(ctrls.LabelABC.Font.FontFamily, _abcDefFontSizePt, ctrls.LabelABC.Font.Style);
-                ctrls.LabelABCsahaja.Font = abcFont;
-                ctrls.LabelABC.Font = abcFont;
-                ctrls.LabelDEF.Font = abcFont;
+                SetFont(new Font(ctrls.LabelABC.Font.FontFamily, _abcDefFontSizePt, ctrls.LabelABC.Font.Style),
+                    ctrls.LabelABCsahaja, ctrls.LabelABC, ctrls.LabelDEF);
 
                 ctrls.PanelBawah.Invalidate();
                 ctrls.PanelMasa.Invalidate();
@@ -516,8 +515,8 @@ namespace ArcheryTimerSystem.Display
             var ledABC2Rotated = ctrls.LabelABC as RotatedLabel; if (ledABC2Rotated != null) ledABC2Rotated.RotateText90 = false;
             var ledDEF2Rotated = ctrls.LabelDEF as RotatedLabel; if (ledDEF2Rotated != null) ledDEF2Rotated.RotateText90 = false;
 
-            ctrls.LabelHeaderAtas.Font = new Font(ctrls.LabelHeaderAtas.Font.FontFamily, _primaryTextFontSizePt, ctrls.LabelHeaderAtas.Font.Style);
-            ctrls.LabelHeaderBawah.Font = new Font(ctrls.LabelHeaderBawah.Font.FontFamily, _secondaryTextFontSizePt, ctrls.LabelHeaderBawah.Font.Style);
+            SetFont(new Font(ctrls.LabelHeaderAtas.Font.FontFamily, _primaryTextFontSizePt, ctrls.LabelHeaderAtas.Font.Style), ctrls.LabelHeaderAtas);
+            SetFont(new Font(ctrls.LabelHeaderBawah.Font.FontFamily, _secondaryTextFontSizePt, ctrls.LabelHeaderBawah.Font.Style), ctrls.LabelHeaderBawah);
 
             FitLabelFontToBounds(ctrls.LabelMasaUtama, ctrls.LabelMasaUtama.Text, panelWidth, masaHeight, MASA_FONT_MIN, MASA_FONT_MAX);
 
@@ -525,10 +524,8 @@ namespace ArcheryTimerSystem.Display
             // are what the label keeps.
             if (led == LedPanel.LED1) ApplyManualMainTimeFontSize(); else ApplyManualMainTimeFontSize2();
 
-            Font abcDefFont = new Font(ctrls.LabelABC.Font.FontFamily, _abcDefFontSizePt, ctrls.LabelABC.Font.Style);
-            ctrls.LabelABCsahaja.Font = abcDefFont;
-            ctrls.LabelABC.Font = abcDefFont;
-            ctrls.LabelDEF.Font = abcDefFont;
+            SetFont(new Font(ctrls.LabelABC.Font.FontFamily, _abcDefFontSizePt, ctrls.LabelABC.Font.Style),
+                ctrls.LabelABCsahaja, ctrls.LabelABC, ctrls.LabelDEF);
 
             // The bottom header label sits directly in the main panel and overlaps the time panel,
             // so it is raised to stay visible above it.
@@ -619,7 +616,26 @@ namespace ArcheryTimerSystem.Display
                 }
             }
 
-            label.Font = new Font(label.Font.FontFamily, best, label.Font.Style, GraphicsUnit.Point);
+            SetFont(new Font(label.Font.FontFamily, best, label.Font.Style, GraphicsUnit.Point), label);
+        }
+
+        /// <summary>
+        /// Gives the labels the font, then disposes each font that no label holds any more: the
+        /// replaced ones, or the new one where a label kept the equal font it already had.
+        /// </summary>
+        static void SetFont(Font font, params Label[] labels)
+        {
+            var fonts = new List<Font> { font };
+            foreach (Label label in labels)
+            {
+                fonts.Add(label.Font);
+                label.Font = font;
+            }
+            foreach (Font candidate in fonts)
+            {
+                if (Array.TrueForAll(labels, label => !ReferenceEquals(label.Font, candidate)))
+                    candidate.Dispose();
+            }
         }
 
         static Label CreateDisplayLabel(string name, string text, Font font)
