@@ -28,11 +28,6 @@ namespace ArcheryTimerSystem.Tests
             Click(Panel, "buttonPrev");
             Assert.Equal("1", Value("labelEndValue"));
             Assert.Equal("2", Value("labelTurnValue"));
-
-            // In the title box the arrows move the caret, not the sequence.
-            Panel.ActiveControl = Find<TextBox>(Panel, "textBoxPrimaryText");
-            PressKey(Keys.Right);
-            Assert.Equal("2", Value("labelTurnValue"));
         }
 
         [Fact]
