@@ -28,7 +28,7 @@ namespace ArcheryTimerSystem.Timing
         /// Writing here bypasses the preset and manual-mode rules in TimingSettings, and no
         /// clamping to zero is applied.
         /// </summary>
-        public int Y
+        public int ShootSeconds
         {
             get => Settings.ShootSeconds;
             set => Settings.ForceShootSeconds(value);
@@ -120,10 +120,10 @@ namespace ArcheryTimerSystem.Timing
         /// Only ends a shooting step early; in prep or idle nothing happens and an empty list is
         /// returned.
         /// </summary>
-        public List<TimerEffect> StopTurnEarly(int prepSeconds, int yellowThresholdIndex)
+        public List<TimerEffect> StopTurnEarly(int prepSeconds, int yellowSeconds)
         {
             if (!IsShooting) return new List<TimerEffect>();
-            return AdvanceRoundStep(prepSeconds, yellowThresholdIndex);
+            return AdvanceRoundStep(prepSeconds, yellowSeconds);
         }
 
         public List<TimerEffect> EmergencyStop()
@@ -249,7 +249,7 @@ namespace ArcheryTimerSystem.Timing
         /// Moves to the next step and sets its duration, colour and buzzer: two buzzes for prep,
         /// one for shooting.
         /// </summary>
-        public List<TimerEffect> AdvanceRoundStep(int prepSeconds, int yellowThresholdIndex)
+        public List<TimerEffect> AdvanceRoundStep(int prepSeconds, int yellowSeconds)
         {
             RoundStep += 1;
             var effects = new List<TimerEffect>();
@@ -295,7 +295,7 @@ namespace ArcheryTimerSystem.Timing
             {
                 effects.Add(TimerEffect.HidePhaseBanner());
                 // Shooting time includes the yellow period, e.g. 60 + 30 gives 90 seconds.
-                int secs = Y + yellowThresholdIndex;
+                int secs = ShootSeconds + yellowSeconds;
                 StepSecondsLeft = secs;
                 StepSecondsTotal = secs;
                 effects.Add(TimerEffect.SetTimerEnabled(TimerId.Round, true));
@@ -306,7 +306,7 @@ namespace ArcheryTimerSystem.Timing
             return effects;
         }
 
-        public List<TimerEffect> OnRoundTick(int prepSeconds, int yellowThresholdIndex)
+        public List<TimerEffect> OnRoundTick(int prepSeconds, int yellowSeconds)
         {
             var effects = new List<TimerEffect>();
             int maxStep = Sequence.GroupCount * 2;
@@ -318,7 +318,7 @@ namespace ArcheryTimerSystem.Timing
                 if (StepSecondsLeft < 2)
                 {
                     effects.Add(TimerEffect.SetTimerEnabled(TimerId.Round, false));
-                    effects.AddRange(AdvanceRoundStep(prepSeconds, yellowThresholdIndex));
+                    effects.AddRange(AdvanceRoundStep(prepSeconds, yellowSeconds));
                 }
                 else
                 {
@@ -330,19 +330,19 @@ namespace ArcheryTimerSystem.Timing
                 if (StepSecondsLeft < 1)
                 {
                     effects.Add(TimerEffect.SetTimerEnabled(TimerId.Round, false));
-                    effects.AddRange(AdvanceRoundStep(prepSeconds, yellowThresholdIndex));
+                    effects.AddRange(AdvanceRoundStep(prepSeconds, yellowSeconds));
                 }
                 else
                 {
                     StepSecondsLeft -= 1;
                     // The colour turns yellow when the remaining seconds equal the yellow
                     // threshold, e.g. at 30 of 90.
-                    if (StepSecondsLeft == yellowThresholdIndex)
+                    if (StepSecondsLeft == yellowSeconds)
                         effects.Add(TimerEffect.SetCountdownColor(Color.Yellow));
                     // Advancing on the same tick that reaches zero avoids showing 000 for an extra
                     // second.
                     if (StepSecondsLeft == 0)
-                        effects.AddRange(AdvanceRoundStep(prepSeconds, yellowThresholdIndex));
+                        effects.AddRange(AdvanceRoundStep(prepSeconds, yellowSeconds));
                 }
             }
 
@@ -359,7 +359,7 @@ namespace ArcheryTimerSystem.Timing
         /// Counts ticks while idle; after two ticks it shows the full shooting time in red and
         /// turns itself off.
         /// </summary>
-        public List<TimerEffect> OnIdleDisplayTick(int yellowThresholdIndex)
+        public List<TimerEffect> OnIdleDisplayTick(int yellowSeconds)
         {
             if (Sequence.Phase == SessionPhase.Countdown)
                 return new List<TimerEffect>
@@ -373,7 +373,7 @@ namespace ArcheryTimerSystem.Timing
             {
                 effects.Add(TimerEffect.SetTimerEnabled(TimerId.IdleDisplay, false));
                 effects.Add(TimerEffect.DisableFinishButtons());
-                int secs = Y + yellowThresholdIndex;
+                int secs = ShootSeconds + yellowSeconds;
                 string countdown =
                     FormatMasa(secs)
                     ?? secs.ToString();
@@ -400,9 +400,9 @@ namespace ArcheryTimerSystem.Timing
         }
         #endregion
 
-        public List<TimerEffect> FullTimeDisplayEffects(int yellowThresholdIndex)
+        public List<TimerEffect> FullTimeDisplayEffects(int yellowSeconds)
         {
-            int secs = Y + yellowThresholdIndex;
+            int secs = ShootSeconds + yellowSeconds;
             string display =
                 FormatMasa(secs)
                 ?? secs.ToString();
