@@ -41,7 +41,7 @@ namespace ArcheryTimerSystem
         /// References are stored as given, with no null checks; only _display is treated as
         /// optional below.
         /// </summary>
-        private readonly EffectTargets _t;
+        private readonly EffectTargets _targets;
         private readonly DisplayService _display;
         private readonly ISoundService _sound;
         private readonly TimerEngine _engine;
@@ -54,7 +54,7 @@ namespace ArcheryTimerSystem
             TimerEngine engine,
             Action<bool> stopRound)
         {
-            _t = targets;
+            _targets = targets;
             _display = display;
             _sound = sound;
             _engine = engine;
@@ -74,12 +74,12 @@ namespace ArcheryTimerSystem
                     // The on-screen label is set first because the display service reads its text
                     // from that label.
                     case TimerEffectKind.SetCountdownText:
-                        _t.TimeLabel.Text = effect.Text;
-                        _display?.UpdateMainTime(_t.TimeLabel);
+                        _targets.TimeLabel.Text = effect.Text;
+                        _display?.UpdateMainTime(_targets.TimeLabel);
                         break;
 
                     case TimerEffectKind.SetCountdownColor:
-                        _t.TimeLabel.ForeColor = effect.Color;
+                        _targets.TimeLabel.ForeColor = effect.Color;
                         break;
 
                     // A timer id not listed here is ignored without error.
@@ -87,13 +87,13 @@ namespace ArcheryTimerSystem
                         switch (effect.TimerId)
                         {
                             case TimerId.Round:
-                                _t.RoundTimer.Enabled = effect.Enabled;
+                                _targets.RoundTimer.Enabled = effect.Enabled;
                                 break;
                             case TimerId.IdleDisplay:
-                                _t.IdleTimer.Enabled = effect.Enabled;
+                                _targets.IdleTimer.Enabled = effect.Enabled;
                                 break;
                             case TimerId.Countdown:
-                                _t.CountdownTimer.Enabled = effect.Enabled;
+                                _targets.CountdownTimer.Enabled = effect.Enabled;
                                 break;
                         }
                         break;
@@ -128,19 +128,19 @@ namespace ArcheryTimerSystem
                         break;
 
                     case TimerEffectKind.DisableFinishButtons:
-                        _t.Pause.Enabled = false;
-                        _t.EmergencyStop.Enabled = false;
-                        _t.EF.Enabled = false;
-                        _t.StopEarly.Enabled = false;
+                        _targets.Pause.Enabled = false;
+                        _targets.EmergencyStop.Enabled = false;
+                        _targets.EF.Enabled = false;
+                        _targets.StopEarly.Enabled = false;
                         break;
 
                     case TimerEffectKind.SetSequenceLabelsVisible:
                         // Hiding clears all three group labels at once, whatever the group count.
                         if (!effect.Enabled)
                         {
-                            _t.LeftGroup.Visible = false;
-                            _t.RightGroup.Visible = false;
-                            _t.ActiveGroup.Visible = false;
+                            _targets.LeftGroup.Visible = false;
+                            _targets.RightGroup.Visible = false;
+                            _targets.ActiveGroup.Visible = false;
                             _display?.SetSequenceLabelsVisible(false);
                         }
                         else
@@ -148,9 +148,9 @@ namespace ArcheryTimerSystem
                             // With two groups the left/right pair is shown. With any other count
                             // only the single active-group label is shown.
                             bool twoGroup = _engine.Sequence.GroupCount == 2;
-                            _t.LeftGroup.Visible = twoGroup;
-                            _t.RightGroup.Visible = twoGroup;
-                            _t.ActiveGroup.Visible = !twoGroup;
+                            _targets.LeftGroup.Visible = twoGroup;
+                            _targets.RightGroup.Visible = twoGroup;
+                            _targets.ActiveGroup.Visible = !twoGroup;
                             _display?.SetSequenceLabelsVisible(true);
                             // Showing the labels again also redraws them from the engine's current
                             // sequence, so they never come back with old text.
@@ -167,29 +167,29 @@ namespace ArcheryTimerSystem
         /// </summary>
         public void RenderSequence(SequenceState state)
         {
-            _t.EndValue.Text = state.End.ToString();
-            _t.TurnValue.Text = state.Turn.ToString();
+            _targets.EndValue.Text = state.End.ToString();
+            _targets.TurnValue.Text = state.Turn.ToString();
 
             if (state.LeftGroup != null)
             {
-                _t.LeftGroup.Text = state.LeftGroup;
-                _t.RightGroup.Text = state.RightGroup;
+                _targets.LeftGroup.Text = state.LeftGroup;
+                _targets.RightGroup.Text = state.RightGroup;
                 // Lime marks the side that is shooting and gray the waiting side.
-                _t.LeftGroup.ForeColor = state.Side == ActiveSide.Left ? Color.Lime : Color.Gray;
-                _t.RightGroup.ForeColor = state.Side == ActiveSide.Right ? Color.Lime : Color.Gray;
-                _display?.UpdateGroupLabels(_t.LeftGroup, _t.RightGroup);
+                _targets.LeftGroup.ForeColor = state.Side == ActiveSide.Left ? Color.Lime : Color.Gray;
+                _targets.RightGroup.ForeColor = state.Side == ActiveSide.Right ? Color.Lime : Color.Gray;
+                _display?.UpdateGroupLabels(_targets.LeftGroup, _targets.RightGroup);
                 _display?.SetSingleGroupLabelVisible(false);
             }
             else
             {
-                _t.ActiveGroup.Text = state.ActiveGroup;
+                _targets.ActiveGroup.Text = state.ActiveGroup;
                 _display?.SetSingleGroupLabelText(state.ActiveGroup);
                 _display?.SetSingleGroupLabelVisible(true);
             }
 
             // The early-stop button ends the whole end on the last turn and only the turn
             // otherwise.
-            _t.StopEarly.Text = state.IsLastTurn ? "STOP END" : "STOP TURN";
+            _targets.StopEarly.Text = state.IsLastTurn ? "STOP END" : "STOP TURN";
         }
     }
 }
