@@ -14,14 +14,14 @@ namespace ArcheryTimerSystem.Display
     public interface IExternalDisplay
     {
         void UpdateMainTime(Label timeLabel);
-        void UpdateGroupLabels(Label A, Label C);
+        void UpdateGroupLabels(Label leftGroup, Label rightGroup);
         void PositionOnScreens();
         void SetSingleGroupLabelVisible(bool status);
         void SetSingleGroupLabelText(string text);
         void HideAllGroupLabels();
         void ResetGroupLabels();
-        void SetHeaderTopText(TextBox Title);
-        void SetHeaderBottomText(TextBox Title );
+        void SetHeaderTopText(TextBox titleBox);
+        void SetHeaderBottomText(TextBox titleBox);
         void ShowPhaseBanner(string phaseText, string endText);
         void HidePhaseBanner();
         void SetSequenceLabelsVisible(bool visible);

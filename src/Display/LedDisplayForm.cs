@@ -667,19 +667,20 @@ namespace ArcheryTimerSystem.Display
         }
 
         /// <summary>
-        /// A drives the AB labels and C drives the CD labels on both panels.
+        /// The left group drives the AB labels and the right group drives the CD labels on both
+        /// panels.
         /// </summary>
-        public void UpdateGroupLabels(Label A, Label C)
+        public void UpdateGroupLabels(Label leftGroup, Label rightGroup)
         {
-            labelABC1.ForeColor = A.ForeColor;
-            labelABC1.Text = A.Text;
-            labelDEF1.ForeColor = C.ForeColor;
-            labelDEF1.Text = C.Text;
+            labelABC1.ForeColor = leftGroup.ForeColor;
+            labelABC1.Text = leftGroup.Text;
+            labelDEF1.ForeColor = rightGroup.ForeColor;
+            labelDEF1.Text = rightGroup.Text;
 
-            labelABC2.ForeColor = A.ForeColor;
-            labelABC2.Text = A.Text;
-            labelDEF2.ForeColor = C.ForeColor;
-            labelDEF2.Text = C.Text;
+            labelABC2.ForeColor = leftGroup.ForeColor;
+            labelABC2.Text = leftGroup.Text;
+            labelDEF2.ForeColor = rightGroup.ForeColor;
+            labelDEF2.Text = rightGroup.Text;
         }
 
         public Screen GetSecondaryScreen()
@@ -1034,15 +1035,15 @@ namespace ArcheryTimerSystem.Display
         public void SetMainTimeFontSize(float size) => SetMainTimeFontSizeInternal(size);
         public void SetHeaderBottomVerticalOffset(int offset) => SetHeaderBottomVerticalOffsetInternal(offset);
 
-        public void SetHeaderTopText(TextBox Title)
+        public void SetHeaderTopText(TextBox titleBox)
         {
-            _headerTopBaseText = Title.Text;
+            _headerTopBaseText = titleBox.Text;
             RefreshHeaders();
         }
 
-        public void SetHeaderBottomText(TextBox Title)
+        public void SetHeaderBottomText(TextBox titleBox)
         {
-            _headerBottomBaseText = Title.Text;
+            _headerBottomBaseText = titleBox.Text;
             RefreshHeaders();
         }
 

@@ -81,9 +81,9 @@ namespace ArcheryTimerSystem.Services
         /// <summary>
         /// Kemas kini label A-B/C-D
         /// </summary>
-        public void UpdateGroupLabels(Label labelAB_CD1, Label labelAB_CD3)
+        public void UpdateGroupLabels(Label leftGroup, Label rightGroup)
         {
-            _display.UpdateGroupLabels(labelAB_CD1, labelAB_CD3);
+            _display.UpdateGroupLabels(leftGroup, rightGroup);
         }
 
         /// <summary>
