@@ -468,9 +468,9 @@ namespace ArcheryTimerSystem
             // The indexes below are seconds because index equals value: red 10, green 210 and
             // yellow 30.
             _timing.ResetInputsToDefaults();
-            comboBoxSecondRed.SelectedIndex = 10;
+            comboBoxSecondRed.SelectedIndex = TimingSettings.DefaultPrepSeconds;
             comboBoxTimerSetting.SelectedIndex = 210;
-            comboBoxSecondYellow.SelectedIndex = 30;
+            comboBoxSecondYellow.SelectedIndex = TimingSettings.DefaultYellowSeconds;
         }
 
         private void checkresources()

@@ -19,7 +19,7 @@ namespace ArcheryTimerSystem
         /// <summary>
         /// Preset value that needs no license; every other preset is refused when unlicensed.
         /// </summary>
-        private const int DefaultPreset = 90;
+        private const int DefaultPreset = TimingSettings.DefaultPreset;
 
         private readonly TimerEngine _engine;
         private readonly TableLayoutPanel _panelTimermanual;
@@ -210,9 +210,9 @@ namespace ArcheryTimerSystem
         /// </summary>
         public void ResetInputsToDefaults()
         {
-            Red.Value = 10;
+            Red.Value = TimingSettings.DefaultPrepSeconds;
             Green.Value = 210;
-            Yellow.Value = 30;
+            Yellow.Value = TimingSettings.DefaultYellowSeconds;
         }
     }
 }

@@ -61,8 +61,8 @@ namespace ArcheryTimerSystem.Display
         string _headerBottomBaseText = "TIMER SYSTEM";
         Color _headerBottomBaseColor = Color.White;
         float _currentScaleFactor = 1.0f;
-        int _customBaseWidth = 312;  // Lebar asas panel (dalam pixel, pada zum 100%)
-        int _customBaseHeight = 318;  // Tinggi asas panel (dalam pixel, pada zum 100%)
+        int _customBaseWidth = PANEL_BASE_WIDTH;  // Lebar asas panel (dalam pixel, pada zum 100%)
+        int _customBaseHeight = PANEL_BASE_HEIGHT;  // Tinggi asas panel (dalam pixel, pada zum 100%)
         const int PANEL_BASE_WIDTH = 312;
         const int PANEL_BASE_HEIGHT = 318;
         const double HEADER_HEIGHT_RATIO = 0.22;
@@ -789,7 +789,7 @@ namespace ArcheryTimerSystem.Display
         public void SetABCDEFFontSizePt(float pt)
         {
             // Clamped to 6..72 pt before the layout is reapplied.
-            pt = Math.Max(6f, Math.Min(72f, pt));
+            pt = Math.Max(ABC_MIN_FONT_SIZE, Math.Min(72f, pt));
             _abcDefFontSizePt = pt;
             ApplyPanel1Layout();
             ApplyPanel2Layout();
@@ -933,7 +933,7 @@ namespace ArcheryTimerSystem.Display
         {
             // The scale is clamped to 0.5..3 and stored, so later mode or base-size changes
             // reapply the same zoom.
-            scaleFactor = Math.Max(0.5f, Math.Min(3f, scaleFactor));
+            scaleFactor = Math.Max(RESIZE_SCALE_MIN, Math.Min(RESIZE_SCALE_MAX, scaleFactor));
             _currentScaleFactor = scaleFactor;
             int scaledWidth = (int)(_customBaseWidth * scaleFactor);
             int scaledHeight = (int)(_customBaseHeight * scaleFactor);
@@ -1110,7 +1110,7 @@ namespace ArcheryTimerSystem.Display
                     // The saved panel size is a percentage, and dividing by 100 turns it into a
                     // scale factor (150 becomes 1.5). ResizePanelInternal then clamps it to
                     // 0.5..3.
-                    ResizePanel1(settings.Panel1Size / FONT_SIZE_THRESHOLD_MID);
+                    ResizePanel1(settings.Panel1Size / 100f);
                     SetPrimaryTextX(settings.PrimaryTextX);
                     SetPrimaryTextY(settings.PrimaryTextY);
                     SetHeaderBottomVerticalOffset(settings.HeaderBottomPos);

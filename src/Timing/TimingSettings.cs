@@ -9,8 +9,8 @@ namespace ArcheryTimerSystem.Timing
         public const int DefaultPrepSeconds = 10;
 
         public int ShootSeconds { get; private set; } = 60;
-        public int YellowSeconds { get; private set; } = 30;
-        public int PrepSeconds { get; private set; } = 10;
+        public int YellowSeconds { get; private set; } = DefaultYellowSeconds;
+        public int PrepSeconds { get; private set; } = DefaultPrepSeconds;
         public bool ManualMode { get; private set; }
         public int LastPreset { get; private set; } = DefaultPreset;
 
