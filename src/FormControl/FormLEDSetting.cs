@@ -26,28 +26,28 @@ namespace ArcheryTimerSystem.FormControl
             // through ApplySliderValue. Clamping is needed because NumericUpDown throws
             // ArgumentOutOfRangeException for a value outside Minimum..Maximum. For example, a
             // stored 150 becomes 140 here and is then applied as 140.
-            numTiming.Value = (decimal)Clamp(s.MasaFontSize, (int)numTiming.Minimum, (int)numTiming.Maximum);
-            numPrimaryFont.Value = (decimal)Clamp(s.PrimaryTextFontSize, (int)numPrimaryFont.Minimum, (int)numPrimaryFont.Maximum);
-            numSecondaryFont.Value = (decimal)Clamp(s.SecondaryTextFontSize, (int)numSecondaryFont.Minimum, (int)numSecondaryFont.Maximum);
+            numTiming.Value = Clamp(s.MasaFontSize, (int)numTiming.Minimum, (int)numTiming.Maximum);
+            numPrimaryFont.Value = Clamp(s.PrimaryTextFontSize, (int)numPrimaryFont.Minimum, (int)numPrimaryFont.Maximum);
+            numSecondaryFont.Value = Clamp(s.SecondaryTextFontSize, (int)numSecondaryFont.Minimum, (int)numSecondaryFont.Maximum);
             // ABCDEFFontScale is shown as a point size limited to 6..72.
-            numSequenceFont.Value = (decimal)Clamp(s.ABCDEFFontScale, (int)numSequenceFont.Minimum, (int)numSequenceFont.Maximum);
+            numSequenceFont.Value = Clamp(s.ABCDEFFontScale, (int)numSequenceFont.Minimum, (int)numSequenceFont.Maximum);
 
-            numPrimaryX.Value = (decimal)Clamp(s.PrimaryTextX, (int)numPrimaryX.Minimum, (int)numPrimaryX.Maximum);
-            numPrimaryY.Value = (decimal)Clamp(s.PrimaryTextY, (int)numPrimaryY.Minimum, (int)numPrimaryY.Maximum);
+            numPrimaryX.Value = Clamp(s.PrimaryTextX, (int)numPrimaryX.Minimum, (int)numPrimaryX.Maximum);
+            numPrimaryY.Value = Clamp(s.PrimaryTextY, (int)numPrimaryY.Minimum, (int)numPrimaryY.Maximum);
 
-            numSecondaryX.Value = (decimal)Clamp(s.SecondaryTextX, (int)numSecondaryX.Minimum, (int)numSecondaryX.Maximum);
+            numSecondaryX.Value = Clamp(s.SecondaryTextX, (int)numSecondaryX.Minimum, (int)numSecondaryX.Maximum);
             // The secondary Y control takes HeaderBottomPos, and its range is only -30..30.
-            numSecondaryY.Value = (decimal)Clamp(s.HeaderBottomPos, (int)numSecondaryY.Minimum, (int)numSecondaryY.Maximum);
+            numSecondaryY.Value = Clamp(s.HeaderBottomPos, (int)numSecondaryY.Minimum, (int)numSecondaryY.Maximum);
 
-            numSequenceX.Value = (decimal)Clamp(s.SequencePosX, (int)numSequenceX.Minimum, (int)numSequenceX.Maximum);
+            numSequenceX.Value = Clamp(s.SequencePosX, (int)numSequenceX.Minimum, (int)numSequenceX.Maximum);
             // The sequence Y control takes PanelBawahOffset. Its Minimum is left at the
             // NumericUpDown default of 0.
-            numSequenceY.Value = (decimal)Clamp(s.PanelBawahOffset, (int)numSequenceY.Minimum, (int)numSequenceY.Maximum);
+            numSequenceY.Value = Clamp(s.PanelBawahOffset, (int)numSequenceY.Minimum, (int)numSequenceY.Maximum);
 
-            numPanelScale.Value = (decimal)Clamp(s.Panel1Size, (int)numPanelScale.Minimum, (int)numPanelScale.Maximum);
+            numPanelScale.Value = Clamp(s.Panel1Size, (int)numPanelScale.Minimum, (int)numPanelScale.Maximum);
 
-            numPanelW.Value = (decimal)Clamp(s.PanelBaseWidth, (int)numPanelW.Minimum, (int)numPanelW.Maximum);
-            numPanelH.Value = (decimal)Clamp(s.PanelBaseHeight, (int)numPanelH.Minimum, (int)numPanelH.Maximum);
+            numPanelW.Value = Clamp(s.PanelBaseWidth, (int)numPanelW.Minimum, (int)numPanelW.Maximum);
+            numPanelH.Value = Clamp(s.PanelBaseHeight, (int)numPanelH.Minimum, (int)numPanelH.Maximum);
 
             // The mode buttons are refreshed last, after the numeric fields are loaded.
             UpdateModeButtons();
