@@ -251,8 +251,7 @@ namespace ArcheryTimerSystem
 
         public void ToggleSimpleMode()
         {
-            bool newValue = !GetSimpleModeEnabled();
-            SetSimpleModeEnabled(newValue);
+            SetSimpleModeEnabled(!GetSimpleModeEnabled());
         }
 
         public void SetSimpleModeEnabled(bool enabled)
@@ -272,8 +271,7 @@ namespace ArcheryTimerSystem
 
         public void ToggleRotateMode()
         {
-            bool newValue = !GetRotateModeEnabled();
-            SetRotateModeEnabled(newValue);
+            SetRotateModeEnabled(!GetRotateModeEnabled());
         }
 
         public void SetRotateModeEnabled(bool enabled)
