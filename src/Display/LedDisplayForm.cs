@@ -397,12 +397,12 @@ namespace ArcheryTimerSystem.Display
 
                 // In rotated mode a third of the width becomes the group column. At 159 px wide
                 // that column is 53 and the time area is 106.
-                int abcCountdownWidth = Math.Max(1, (int)Math.Round(panelWidth * 0.333));
-                int masaWidth = Math.Max(1, panelWidth - abcCountdownWidth);
+                int abcColumnWidth = Math.Max(1, (int)Math.Round(panelWidth * 0.333));
+                int masaWidth = Math.Max(1, panelWidth - abcColumnWidth);
                 // The two group labels split the column's height: CD takes the upper half and AB
                 // the lower half, and ABC fills the whole column.
                 int abcPanelHeight = Math.Max(1, panelHeight / 2);
-                int countdownHeight = 2;
+                int rotatedLabelPadding = 2;
 
                 ctrls.PanelHeader.Location = new Point(0, 0);
                 // The header is hidden and given zero size, so it takes no room in rotated mode.
@@ -410,7 +410,7 @@ namespace ArcheryTimerSystem.Display
                 ctrls.PanelMasa.Location = new Point(0, 0);
                 ctrls.PanelMasa.Size = new Size(masaWidth, panelHeight);
                 ctrls.PanelBawah.Location = new Point(masaWidth, 0);
-                ctrls.PanelBawah.Size = new Size(abcCountdownWidth, panelHeight);
+                ctrls.PanelBawah.Size = new Size(abcColumnWidth, panelHeight);
 
                 ctrls.LabelMasaUtama.Dock = DockStyle.None;
                 ctrls.LabelMasaUtama.Size = new Size(masaWidth, panelHeight);
@@ -418,19 +418,19 @@ namespace ArcheryTimerSystem.Display
                 ctrls.LabelMasaUtama.RotateText90 = true;
 
                 ctrls.LabelABCsahaja.Dock = DockStyle.None;
-                ctrls.LabelABCsahaja.Size = new Size(abcCountdownWidth, panelHeight);
+                ctrls.LabelABCsahaja.Size = new Size(abcColumnWidth, panelHeight);
                 ctrls.LabelABCsahaja.Location = new Point(0, 0);
-                ctrls.LabelABCsahaja.Padding = new Padding(countdownHeight);
+                ctrls.LabelABCsahaja.Padding = new Padding(rotatedLabelPadding);
 
                 ctrls.LabelABC.Dock = DockStyle.None;
-                ctrls.LabelABC.Size = new Size(abcCountdownWidth, abcPanelHeight);
+                ctrls.LabelABC.Size = new Size(abcColumnWidth, abcPanelHeight);
                 ctrls.LabelABC.Location = new Point(0, abcPanelHeight);
-                ctrls.LabelABC.Padding = new Padding(countdownHeight);
+                ctrls.LabelABC.Padding = new Padding(rotatedLabelPadding);
 
                 ctrls.LabelDEF.Dock = DockStyle.None;
-                ctrls.LabelDEF.Size = new Size(abcCountdownWidth, abcPanelHeight);
+                ctrls.LabelDEF.Size = new Size(abcColumnWidth, abcPanelHeight);
                 ctrls.LabelDEF.Location = new Point(0, 0);
-                ctrls.LabelDEF.Padding = new Padding(countdownHeight);
+                ctrls.LabelDEF.Padding = new Padding(rotatedLabelPadding);
 
                 var ledABCsahaja1Rotated = ctrls.LabelABCsahaja as RotatedLabel; if (ledABCsahaja1Rotated != null) ledABCsahaja1Rotated.RotateText90 = true;
                 var ledABC1Rotated = ctrls.LabelABC as RotatedLabel; if (ledABC1Rotated != null) ledABC1Rotated.RotateText90 = true;
@@ -497,19 +497,19 @@ namespace ArcheryTimerSystem.Display
             ctrls.LabelMasaUtama.Location = new Point(0, 0);
 
             int bottomHalfWidth = Math.Max(1, panelWidth / 2);
-            int countdownHeightN = 2;
+            int labelPadding = 2;
             ctrls.LabelABCsahaja.Dock = DockStyle.None;
             ctrls.LabelABCsahaja.Size = new Size(panelWidth, bottomHeight);
             ctrls.LabelABCsahaja.Location = new Point(0, 0);
-            ctrls.LabelABCsahaja.Padding = new Padding(countdownHeightN);
+            ctrls.LabelABCsahaja.Padding = new Padding(labelPadding);
             ctrls.LabelABC.Dock = DockStyle.None;
             ctrls.LabelABC.Size = new Size(bottomHalfWidth, bottomHeight);
             ctrls.LabelABC.Location = new Point(0, 0);
-            ctrls.LabelABC.Padding = new Padding(countdownHeightN);
+            ctrls.LabelABC.Padding = new Padding(labelPadding);
             ctrls.LabelDEF.Dock = DockStyle.None;
             ctrls.LabelDEF.Size = new Size(bottomHalfWidth, bottomHeight);
             ctrls.LabelDEF.Location = new Point(bottomHalfWidth, 0);
-            ctrls.LabelDEF.Padding = new Padding(countdownHeightN);
+            ctrls.LabelDEF.Padding = new Padding(labelPadding);
 
             var ledABCsahaja2Rotated = ctrls.LabelABCsahaja as RotatedLabel; if (ledABCsahaja2Rotated != null) ledABCsahaja2Rotated.RotateText90 = false;
             var ledABC2Rotated = ctrls.LabelABC as RotatedLabel; if (ledABC2Rotated != null) ledABC2Rotated.RotateText90 = false;

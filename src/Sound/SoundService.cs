@@ -120,8 +120,8 @@ namespace ArcheryTimerSystem.Sound
             // 8000 samples per second at one byte each, so 60 ms gives 480 samples and 480 data
             // bytes.
             int sampleCount = (8000 * durationMs) / 1000;
-            using (MemoryStream ms2 = new MemoryStream())
-            using (BinaryWriter w = new BinaryWriter(ms2, System.Text.Encoding.ASCII, true))
+            using (MemoryStream ms = new MemoryStream())
+            using (BinaryWriter w = new BinaryWriter(ms, System.Text.Encoding.ASCII, true))
             {
                 w.Write(System.Text.Encoding.ASCII.GetBytes("RIFF"));
                 // RIFF chunk size is the file length minus 8: 36 header bytes after it plus the
@@ -146,7 +146,7 @@ namespace ArcheryTimerSystem.Sound
                 byte[] silenceData = new byte[sampleCount];
                 for (int i = 0; i < sampleCount; i++) silenceData[i] = 128;
                 w.Write(silenceData);
-                return ms2.ToArray();
+                return ms.ToArray();
             }
         }
 
