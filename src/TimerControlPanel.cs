@@ -36,7 +36,7 @@ namespace ArcheryTimerSystem
         private DisplayService _displayService;
         private SettingsService _settingsService;
 
-        // Hardware-facing application layer.
+        // Controllers for the effects, timing presets, LED settings and About panel.
         private TimerEffectApplier _effects;
         private TimingPresetController _timing;
         private LedSettingsController _ledSettings;

@@ -8,8 +8,7 @@ using System.Windows.Forms;
 namespace ArcheryTimerSystem
 {
     /// <summary>
-    /// Manual timing toggle, replacement Green/Yellow/Red inputs and P1p/P2p/P3p
-    /// preset buttons.
+    /// Manual timing toggle, replacement Green/Yellow/Red inputs and the preset buttons.
     /// </summary>
     internal sealed class TimingPresetController
     {
@@ -160,7 +159,7 @@ namespace ArcheryTimerSystem
 
         public void ApplyPreset(int preset)
         {
-            // Main preset is free; P1p/P2p/P3p require a license.
+            // The default preset is free; the others require a license.
             if (preset != DefaultPreset && !_isLicensed())
             {
                 MessageBox.Show("Unregistered Device. For Full Version Please Contact Vendor", "Trial Version");

@@ -12,7 +12,7 @@ namespace ArcheryTimerSystem.Display
 {
     /// <summary>
     /// Borang papan LED — menyokong dual-panel (left/right) dan overlay media.
-    /// SECTION: Media overlay, banner fasa, mod paparan, fonts, resize, zum.
+    /// Media overlay, banner fasa, mod paparan, fonts, resize, zum.
     ///
     /// Skema layout:
     ///   - Padanan penimbal: LED1 = panel1/panelHeader1/... ; LED2 = panel2/panelHeader2/...

@@ -145,7 +145,7 @@ namespace ArcheryTimerSystem.FormControl
             // not read afterwards.
             StringBuilder buf = new StringBuilder(255);
 
-            // Variant 1: open as a child window of the preview panel
+            // Open as a child window of the preview panel
             string openCmd = string.Format(
                 "open \"{0}\" type mpegvideo alias preview style child parent {1}",
                 filePath, previewPanel.Handle.ToInt32());
@@ -154,7 +154,7 @@ namespace ArcheryTimerSystem.FormControl
             // handles on 64-bit Windows.
             int err = mciSendString(openCmd, buf, 255, IntPtr.Zero);
 
-            // Variant 2: fallback — open without style child
+            // Fallback: open without style child
             if (err != 0)
             {
                 openCmd = string.Format("open \"{0}\" type mpegvideo alias preview", filePath);

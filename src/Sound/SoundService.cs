@@ -10,7 +10,7 @@ namespace ArcheryTimerSystem.Sound
     /// <summary>
     /// Implementasi SoundService menggunakan winmm PlaySound — WAVE ditanam dalam EXE sebagai binary resource
     /// (Properties.ResourceSound).
-    /// PERF: warm-up headless, cache bait dalam RAM, fire PlaySound pada await Task.CompletedTask.
+    /// Warm-up headless, cache bait dalam RAM, fire PlaySound pada await Task.CompletedTask.
     /// </summary>
     public class SoundService : ISoundService
     {
