@@ -43,7 +43,8 @@ namespace ArcheryTimerSystem.Utils
         }
 
         /// <summary>
-        /// The unsalted SHA-256 hex form that hashes saved before salting still have.
+        /// The unsalted SHA-256 hex form that hashes saved before salting still have, and that the
+        /// default password is compared in.
         /// </summary>
         private static string LegacyHash(string password)
         {
@@ -87,11 +88,12 @@ namespace ArcheryTimerSystem.Utils
         }
 
         /// <summary>
-        /// Returns the hash of the default password.
+        /// Returns the hash of the default password. It is never stored, so a salt would add
+        /// nothing; the unsalted form spares a prompt two PBKDF2 runs.
         /// </summary>
         public static string GetDefaultPasswordHash()
         {
-            return HashPassword(DEFAULT_PASSWORD);
+            return LegacyHash(DEFAULT_PASSWORD);
         }
     }
 }
